@@ -100,3 +100,17 @@ test('Di động, Hướng dẫn and Liên hệ each show their control alone', 
         assert.match(await page.locator(`#${tab}`).innerText(), new RegExp(title));
     }
 });
+
+test('the admin page shows its ten controls', async () => {
+    const page = await open(`${site}/AdminPackage/DefaultA.aspx`);
+    const titles = ['Thêm', 'Chi tiết', 'Sửa', 'Danh sách', 'Tìm kiếm'];
+    assert.deepStrictEqual(await page.locator('h3').allTextContents(),
+        [...titles.map(t => `${t} tuyến xe buýt`), ...titles.map(t => `${t} trạm xe buýt`)]);
+});
+
+test('the login page shows the login form', async () => {
+    const page = await open(`${site}/AdminPackage/LoginUI.aspx`);
+    assert.strictEqual(await page.locator('form input[name=username]').isVisible(), true);
+    assert.strictEqual(await page.locator('form input[type=password]').isVisible(), true);
+    assert.strictEqual(await page.locator('form input[type=submit]').isVisible(), true);
+});
