@@ -8,17 +8,22 @@ const port = process.env.PORT || '8090';
 const site = `http://127.0.0.1:${port}`;
 const mapUrl = `${site}/PCWebPackage/DefaultU.aspx`;
 let server, browser;
+// A broken job fails its test in time, and after() still stops the site.
+const limit = { timeout: 60000 };
+
+const answers = () => fetch(mapUrl).then(r => r.ok, () => false);
 
 before(async () => {
+    // A site left running on the port would be tested in place of this one.
+    if (await answers()) throw new Error(`port ${port} is already serving`);
     server = spawn(`${__dirname}/../start.sh`, {
         detached: true, stdio: 'inherit',
         env: { ...process.env, PORT: port, FCGI_PORT: process.env.FCGI_PORT || '9090' }
     });
     // The first request compiles the pages, so the site may take a while to answer 200.
     for (let i = 0; ; i++) {
-        const ok = await fetch(mapUrl).then(r => r.ok, () => false);
-        if (ok) break;
-        if (i === 120) throw new Error('site did not start');
+        if (await answers()) break;
+        if (i === 120 || server.exitCode !== null) throw new Error('site did not start');
         await new Promise(r => setTimeout(r, 1000));
     }
     browser = await chromium.launch({
@@ -41,7 +46,7 @@ async function open(url = mapUrl) {
 const center = page => page.evaluate(() => [_map.getCenter().lat(), _map.getCenter().lng()]);
 const markers = page => page.locator('#mapDiv .marker').count();
 
-test('default mode: each click on the map adds a marker with its info window', async () => {
+test('default mode: each click on the map adds a marker with its info window', limit, async () => {
     const page = await open();
     assert.deepStrictEqual(await center(page), [10.779622500015304, 106.68488502502441]);
     await page.click('#mapDiv', { position: { x: 100, y: 100 } });
@@ -53,7 +58,7 @@ test('default mode: each click on the map adds a marker with its info window', a
     assert.deepStrictEqual([box.x + 5 - map.x, box.y + 5 - map.y], [300, 200]);
 });
 
-test('lookup mode: a click marks the stops inside the circle, a zoom filters them again', async () => {
+test('lookup mode: a click marks the stops inside the circle, a zoom filters them again', limit, async () => {
     const page = await open();
     await Promise.all([page.waitForNavigation(), page.click('#lookup')]);
     assert.strictEqual(await page.evaluate(() => _BusCoorIndex), 9);
@@ -70,7 +75,7 @@ test('lookup mode: a click marks the stops inside the circle, a zoom filters the
     assert.strictEqual(await markers(page), 0);
 });
 
-test('each mode holds over a reload, and default brings the default map back', async () => {
+test('each mode holds over a reload, and default brings the default map back', limit, async () => {
     const page = await open();
     await Promise.all([page.waitForNavigation(), page.click('#lookup')]);
     await page.reload();
@@ -80,7 +85,7 @@ test('each mode holds over a reload, and default brings the default map back', a
     assert.deepStrictEqual(await center(page), [10.779622500015304, 106.68488502502441]);
 });
 
-test('Đường đi alerts the walking distance and time of the simulated route', async () => {
+test('Đường đi alerts the walking distance and time of the simulated route', limit, async () => {
     const page = await open();
     const dialog = new Promise(resolve => page.once('dialog', d => { d.accept(); resolve(d.message()); }));
     await page.click('#lbtnDuongDi2');
@@ -90,7 +95,7 @@ test('Đường đi alerts the walking distance and time of the simulated route'
     assert.ok(Math.abs(seconds - metres * 0.72) <= 1, seconds);
 });
 
-test('Di động, Hướng dẫn and Liên hệ each show their control alone', async () => {
+test('Di động, Hướng dẫn and Liên hệ each show their control alone', limit, async () => {
     const page = await open();
     for (const [link, tab, title] of [['lbtnDiDong2', 'tabdidong', 'Phiên bản di động'],
         ['lbtnHuongDan2', 'tabhuongdan', 'Hướng dẫn sử dụng'], ['lbtnLienHe2', 'tablienhe', 'Liên hệ']]) {
@@ -101,14 +106,14 @@ test('Di động, Hướng dẫn and Liên hệ each show their control alone', 
     }
 });
 
-test('the admin page shows its ten controls', async () => {
+test('the admin page shows its ten controls', limit, async () => {
     const page = await open(`${site}/AdminPackage/DefaultA.aspx`);
     const titles = ['Thêm', 'Chi tiết', 'Sửa', 'Danh sách', 'Tìm kiếm'];
     assert.deepStrictEqual(await page.locator('h3').allTextContents(),
         [...titles.map(t => `${t} tuyến xe buýt`), ...titles.map(t => `${t} trạm xe buýt`)]);
 });
 
-test('the login page shows the login form', async () => {
+test('the login page shows the login form', limit, async () => {
     const page = await open(`${site}/AdminPackage/LoginUI.aspx`);
     assert.strictEqual(await page.locator('form input[name=username]').isVisible(), true);
     assert.strictEqual(await page.locator('form input[type=password]').isVisible(), true);
