@@ -16,9 +16,10 @@ const answers = () => fetch(mapUrl).then(r => r.ok, () => false);
 before(async () => {
     // A site left running on the port would be tested in place of this one.
     if (await answers()) throw new Error(`port ${port} is already serving`);
+    // A Vietnamese server culture writes numbers with a decimal comma; the page must not.
     server = spawn(`${__dirname}/../start.sh`, {
         detached: true, stdio: 'inherit',
-        env: { ...process.env, PORT: port, FCGI_PORT: process.env.FCGI_PORT || '9090' }
+        env: { ...process.env, LANG: 'vi_VN.UTF-8', PORT: port, FCGI_PORT: process.env.FCGI_PORT || '9090' }
     });
     // The first request compiles the pages, so the site may take a while to answer 200.
     for (let i = 0; ; i++) {

@@ -144,8 +144,9 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                 {
                     // X goes to the latitude array and Y to the longitude array; the values are
                     // written as quoted strings, so they are turned into numbers by JavaScript
-                    // arithmetic and by google.maps.LatLng.
-                    sbStringBuilder.Append(@"_BusCoorX["+ i + "]='" + _pointer.X + "';_BusCoorY["+ i + "]='" + _pointer.Y + "';");
+                    // arithmetic and by google.maps.LatLng, so they are written with a dot whatever the
+                    // server's culture.
+                    sbStringBuilder.Append(@"_BusCoorX["+ i + "]='" + _pointer.X.ToString(System.Globalization.CultureInfo.InvariantCulture) + "';_BusCoorY["+ i + "]='" + _pointer.Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "';");
                     i++;
                 }
                 // The count is written after the loop so the client loop in showMarkerWithinCircle
@@ -159,7 +160,8 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
 
                     var checkCordinate;
                     for (var i = 0; i < pointIndex; i++) {
-                        checkCordinate = (pointX[i] - lat) * (pointX[i] - lat) + (pointY[i] - lon) * (pointY[i] - lon);
+                        // Độ vĩ chia cho cos(lat) như drawCircle, để so với bán kính kinh độ của circle
+                        checkCordinate = (pointX[i] - lat) * (pointX[i] - lat) / Math.pow(Math.cos(lat * d2r), 2) + (pointY[i] - lon) * (pointY[i] - lon);
                         if (checkCordinate < circleradius) {
                             var newlatlng = new google.maps.LatLng(pointX[i], pointY[i]);
                             var marker = new google.maps.Marker({
