@@ -177,7 +177,7 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                 function initialize() {
                     //Create a Map
                     var myOptions = {
-                        zoom: 13,
+                        zoom: startZoom,
                         center: new google.maps.LatLng(37.4419, -122.1419),
                         mapTypeId: google.maps.MapTypeId.ROADMAP,
                         streetViewControl: false,
@@ -278,7 +278,7 @@ namespace BusMapProject.BUS.GUI.PCWebPackage
                        
                         var myOptions = 
                         {
-                            zoom: 13,
+                            zoom: startZoom,
                             center: new google.maps.LatLng(centerLatitude, centerLongitude),
                             mapTypeId: google.maps.MapTypeId.ROADMAP,
                             streetViewControl: false,
